@@ -7,8 +7,6 @@ using System.Resources;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
-using Vector.CANalyzer;
-using Vector.CANalyzer.Data;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
