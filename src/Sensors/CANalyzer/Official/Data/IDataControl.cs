@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 namespace Vector.CANalyzer.Data
 {
     /// <summary>
