@@ -36,7 +36,7 @@ namespace Vector.CANalyzer.Data
 
         }
 
-        void DisposeNestedControl()
+        void DetachNestedControl()
         {
             if (mNestedControl == null)
             {
@@ -50,7 +50,7 @@ namespace Vector.CANalyzer.Data
         {
             base.OnHandleDestroyed(e);
 
-            DisposeNestedControl();
+            DetachNestedControl();
             Application.Idle -= OnIdle;
         }
 
