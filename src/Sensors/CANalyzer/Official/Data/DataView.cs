@@ -101,7 +101,7 @@ namespace Vector.CANalyzer.Data
         }
 
         /// <summary>
-        /// To reflect the underlying button's state provide a convenient ToolStip tooltip text
+        /// To reflect the underlying button's state provide a convenient ToolStrip tooltip text
         /// </summary>
         private void mButtonLogging_CheckedChanged(object sender, EventArgs e)
         {
@@ -117,7 +117,7 @@ namespace Vector.CANalyzer.Data
     }
 
     /// <summary>
-    /// Identifies a ToolStripButton and allows customizing the visual appereance.
+    /// Identifies a ToolStripButton and allows customizing the visual appearance.
     /// The data control proxy initializes the CommandInfo objects with its commands in
     /// <c>InitializeCommandIDs</c>; the ItemClicked event handler then calls <c>InvokeCommand</c> with the CommandID.
     /// 
